@@ -1,0 +1,7 @@
+namespace SoapUIWebAPI.Models
+{
+    public class AandroidConversion
+    {
+        public int id { get; set; }
+    }
+}
