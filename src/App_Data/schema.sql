@@ -1,0 +1,1 @@
+CREATE TABLE AandroidConversions (id INTEGER PRIMARY KEY);
